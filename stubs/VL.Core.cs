@@ -4,14 +4,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Threading;
 
-namespace VL.Lib.Basics.Asynchronous
-{
-}
-
-namespace VL.Lib.Basics.Resources
-{
-}
-
 namespace VL.Lib.Collections
 {
     public sealed class Spread<T> : ReadOnlyCollection<T>

@@ -19,10 +19,6 @@ namespace _VL_Collections_.Collections.Spread
     }
 }
 
-namespace _CoreLibBasics_.Primitive.Float32._Vector_
-{
-}
-
 namespace _CoreLibBasics_.Primitive.Float32
 {
     public static class _Operations_
