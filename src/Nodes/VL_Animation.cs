@@ -234,20 +234,16 @@ namespace _VL_Addons_Animation_.Animation
             VL.Lib.Collections.Spread<float> Result;
             try
             {
-                int num = Spread_Count_In;
-                for (int Index_In = 0; Index_In < num; Index_In++)
+                for (int Index_In = 0; Index_In < Spread_Count_In; Index_In++)
                 {
-                    int Index_In2 = Index_In;
-                    float f = __slot_LoEERers44GPmSpvrEOiPl;
-                    int i = __slot_BVpD2gfDAKALF4CelaYXx7;
                     float Output_Out3;
-                    _CoreLibBasics_.Primitive.Float32._Operations_.OperatorDivide((float)Index_In2, __float_1, out Output_Out3);
+                    _CoreLibBasics_.Primitive.Float32._Operations_.OperatorDivide(Index_In, __float_1, out Output_Out3);
                     float Output_Out4;
                     _CoreLibBasics_.Primitive.Float32._Operations_.OperatorDivide_Scale(Output_Out3, Gamma_In, out Output_Out4);
                     float Output_Out5;
-                    _CoreLibBasics_.Primitive.Float32._Operations_.OperatorPlus(Output_Out4, f, out Output_Out5);
+                    _CoreLibBasics_.Primitive.Float32._Operations_.OperatorPlus(Output_Out4, __slot_LoEERers44GPmSpvrEOiPl, out Output_Out5);
                     int Output_Out6;
-                    _CoreLibBasics_.Primitive.Integer32._Operations_.OperatorMinus(Spread_Count_In, i, out Output_Out6);
+                    _CoreLibBasics_.Primitive.Integer32._Operations_.OperatorMinus(Spread_Count_In, __slot_BVpD2gfDAKALF4CelaYXx7, out Output_Out6);
                     float Output_Out7;
                     _CoreLibBasics_.Primitive.Integer32._Operations_.ToFloat32(Output_Out6, out Output_Out7);
                     float Output_Out8;
@@ -256,8 +252,8 @@ namespace _VL_Addons_Animation_.Animation
                     _CoreLibBasics_.Primitive.Float32._Operations_.OperatorDivide_Scale(Output_Out8, Gamma_In, out Output_Out9);
                     float Output_Out10;
                     _CoreLibBasics_.Primitive.Float32._Operations_.OperatorMinus(Output_Out5, Output_Out9, out Output_Out10);
-                    float Min_UnitRange = (float)0.0f;
-                    float One_UnitRange = (float)1.0f;
+                    float Min_UnitRange = 0f;
+                    float One_UnitRange = 1f;
                     float Output_Out11;
                     _CoreLibBasics_.Math.Ranges.Generic._Operations_.MapClamp<float, __AdaptiveImplementations__AmGZETMlwT7LST0WA1bgoy>(Input_In, Output_Out4, Output_Out10, Min_UnitRange, One_UnitRange, out Output_Out11);
                     spreadBuilder.Add(Output_Out11);
