@@ -228,8 +228,7 @@ namespace _VL_Addons_Animation_.Animation
         public static void Disperse(float Input_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("1", false)] float Gamma_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("2", false)] int Spread_Count_In, out global::VL.Lib.Collections.Spread<float> Output_Out)
         {
             global::VL.Lib.Collections.Spread<float> Output_Out2 = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<float>();
-            float __float_ = Spread_Count_In;
-            float __float_1 = Spread_Count_In;
+            float spreadCount = Spread_Count_In;
             VL.Core.Utils.CollectionBuilders.SpreadBuilder<float> spreadBuilder = VL.Core.Utils.CollectionBuilders.GetBuilder<float>(Output_Out2, 16);
             VL.Lib.Collections.Spread<float> Result;
             try
@@ -237,7 +236,7 @@ namespace _VL_Addons_Animation_.Animation
                 for (int Index_In = 0; Index_In < Spread_Count_In; Index_In++)
                 {
                     float Output_Out3;
-                    _CoreLibBasics_.Primitive.Float32._Operations_.OperatorDivide(Index_In, __float_1, out Output_Out3);
+                    _CoreLibBasics_.Primitive.Float32._Operations_.OperatorDivide(Index_In, spreadCount, out Output_Out3);
                     float Output_Out4;
                     _CoreLibBasics_.Primitive.Float32._Operations_.OperatorDivide_Scale(Output_Out3, Gamma_In, out Output_Out4);
                     float Output_Out5;
@@ -247,7 +246,7 @@ namespace _VL_Addons_Animation_.Animation
                     float Output_Out7;
                     _CoreLibBasics_.Primitive.Integer32._Operations_.ToFloat32(Output_Out6, out Output_Out7);
                     float Output_Out8;
-                    _CoreLibBasics_.Primitive.Float32._Operations_.OperatorDivide_Scale(Output_Out7, __float_, out Output_Out8);
+                    _CoreLibBasics_.Primitive.Float32._Operations_.OperatorDivide_Scale(Output_Out7, spreadCount, out Output_Out8);
                     float Output_Out9;
                     _CoreLibBasics_.Primitive.Float32._Operations_.OperatorDivide_Scale(Output_Out8, Gamma_In, out Output_Out9);
                     float Output_Out10;
