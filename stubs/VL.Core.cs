@@ -32,7 +32,7 @@ namespace VL.Core
 
         public AppHost()
         {
-            RootContext = new NodeContext(this, null, null);
+            RootContext = new NodeContext(this);
         }
 
         internal NodeContext RootContext { get; }
@@ -63,11 +63,9 @@ namespace VL.Core
 
     public sealed class NodeContext
     {
-        internal NodeContext(AppHost appHost, string documentId, string persistentId)
+        internal NodeContext(AppHost appHost)
         {
             AppHost = appHost;
-            DocumentId = documentId;
-            PersistentId = persistentId;
         }
 
         public static NodeContext CurrentRoot
@@ -77,13 +75,9 @@ namespace VL.Core
 
         public AppHost AppHost { get; }
 
-        internal string DocumentId { get; }
-
-        internal string PersistentId { get; }
-
         public NodeContext WithDefinitionId(string documentId, string persistentId)
         {
-            return new NodeContext(AppHost, documentId, persistentId);
+            return new NodeContext(AppHost);
         }
     }
 
